@@ -1,0 +1,18 @@
+namespace DesktopMascot
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // Form1 is the startup form; the application exits when it closes.
+            Application.Run(new Form1());
+        }
+    }
+}
