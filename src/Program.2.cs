@@ -12,7 +12,9 @@ namespace DesktopMascot
             // These calls must run before the first window is created.
             // SetCompatibleTextRenderingDefault throws if a window already exists.
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+#if NETCOREAPP3_0_OR_GREATER
             System.Windows.Forms.Application.SetHighDpiMode(System.Windows.Forms.HighDpiMode.SystemAware);
+#endif
         }
     }
 }

@@ -34,7 +34,7 @@ namespace DesktopMascot
         public string GetIniValue(string filename, string section, string key)
         {
             //読み込むiniファイル
-            string filePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + SETTING_FOLDER_NAME + "\\" + filename;
+            string filePath = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar + SETTING_FOLDER_NAME + Path.DirectorySeparatorChar + filename;
 
             //文字列を入れる変数（255文字は上限文字数）
             StringBuilder stringBuilder = new StringBuilder(256);

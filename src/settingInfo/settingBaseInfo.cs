@@ -25,8 +25,8 @@ namespace DesktopMascot.settingInfo
         {
             // The trailing separators let an INI file name be appended directly: "a.png" becomes
             // "<exe folder>\Resources\a.png".
-            strResourcesPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
-            strResourcesPath += RESOURCES_FOLDER_NAME + "\\";
+            strResourcesPath = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
+            strResourcesPath += RESOURCES_FOLDER_NAME + Path.DirectorySeparatorChar;
         }
 
         public int getSizeW()

@@ -29,8 +29,8 @@ namespace DesktopMascot.settingInfo
         {
             // This holds the folder only, with a trailing separator, so the folder plus the file
             // name forms the full workbook path.
-            strExcelFilePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
-            strExcelFilePath += DATALIST_FOLDER_NAME + "\\";
+            strExcelFilePath = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
+            strExcelFilePath += DATALIST_FOLDER_NAME + Path.DirectorySeparatorChar;
         }
 
         public void setTargetName(String _strTargetName)
