@@ -8,7 +8,7 @@ static class Program
     static int Main(string[] args)
     {
         var result = Xunit.Runner.InProc.SystemConsole.ConsoleRunner.Run(args).GetAwaiter().GetResult();
-        Thread.Sleep(1500);
+        Thread.Sleep(500);
         return result;
     }
 }
