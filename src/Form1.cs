@@ -75,7 +75,7 @@ namespace DesktopMascot
             objReadSettingFile  = new readSettingFile();
 
             //ショートカット情報取得
-            for (int i = 1; i < MAX_SECTION; i++)
+            for (int i = 1; i <= MAX_SECTION; i++)
             {
                 if (objReadSettingFile.readShortcutInfo(i) == null)
                 {
@@ -90,7 +90,7 @@ namespace DesktopMascot
             objReadSettingFile = new readSettingFile();
 
             //Webアクセス情報取得
-            for (int i = 1; i < MAX_SECTION; i++)
+            for (int i = 1; i <= MAX_SECTION; i++)
             {
                 if (objReadSettingFile.readWebAccessInfo(i) == null)
                 {
@@ -105,7 +105,7 @@ namespace DesktopMascot
             objReadSettingFile = new readSettingFile();
 
             //アプリ実行情報取得
-            for (int i = 1; i < MAX_SECTION; i++)
+            for (int i = 1; i <= MAX_SECTION; i++)
             {
                 if (objReadSettingFile.readApplicationRunInfo(i) == null)
                 {
@@ -120,7 +120,7 @@ namespace DesktopMascot
             objReadSettingFile = new readSettingFile();
 
             //データリスト情報取得
-            for (int i = 1; i < MAX_SECTION; i++)
+            for (int i = 1; i <= MAX_SECTION; i++)
             {
                 if (objReadSettingFile.readDataListInfo(i) == null)
                 {
@@ -135,7 +135,7 @@ namespace DesktopMascot
             objReadSettingFile = new readSettingFile();
 
             //システムツール情報取得
-            for (int i = 1; i < MAX_SECTION; i++)
+            for (int i = 1; i <= MAX_SECTION; i++)
             {
                 if (objReadSettingFile.readSystemToolInfo(i) == null)
                 {
@@ -147,7 +147,11 @@ namespace DesktopMascot
             }
 
             //初期化処理
-            InitBase();               //基本設定
+            if (InitBase() == false)  //基本設定
+            {
+                // The settings are invalid and the application is exiting, so no menus are built.
+                return;
+            }
 
             InitShotcutMenu();        //ショートカット情報
             InitWebAccessMenu();      //Webアクセス情報
@@ -161,7 +165,7 @@ namespace DesktopMascot
         }
 
         //基本設定情報初期化
-        public void InitBase()
+        public bool InitBase()
         {
             bool boolSetError   = false;
             int sizeW           = stgBaseInfo.getSizeW();
@@ -208,6 +212,7 @@ namespace DesktopMascot
                 // area.
                 Icon.Visible = false;
                 Application.Exit();
+                return false;
             }
 
             // The picture box is given the same size as the form so the stretched mascot fills it
@@ -216,6 +221,7 @@ namespace DesktopMascot
             pcbMascot.Size        = new Size(sizeW, sizeH);
             pcbMascot.Image       = stgBaseInfo.getMascotImage();
             Icon.Icon             = stgBaseInfo.getMascotIcon();
+            return true;
         }
 
         //ショートカット情報メニュー初期化
@@ -398,7 +404,7 @@ namespace DesktopMascot
 
                     // The folder is passed as the argument to Explorer, which opens a window on
                     // it.
-                    System.Diagnostics.Process.Start("EXPLORER.EXE", strPath);
+                    System.Diagnostics.Process.Start("EXPLORER.EXE", strPath)?.Dispose();
 
                     return;
                 }
@@ -427,7 +433,7 @@ namespace DesktopMascot
 
                     // UseShellExecute must be true so the shell opens the URL in the default
                     // browser; with the .NET default of false, a URL cannot be started.
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(strPath) { UseShellExecute = true });
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(strPath) { UseShellExecute = true })?.Dispose();
 
                     return;
                 }
@@ -465,7 +471,17 @@ namespace DesktopMascot
                         cmdStartInfo.Arguments = strArguments;
                     }
 
-                    System.Diagnostics.Process.Start(cmdStartInfo);
+                    // A program that is missing or cannot be started shows an error instead of
+                    // ending the mascot.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(cmdStartInfo)?.Dispose();
+                    }
+                    catch (System.ComponentModel.Win32Exception ex)
+                    {
+                        MessageBox.Show("起動できませんでした。\n" + strTarget + "\n" + ex.Message,
+                            "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                     return;
                 }
@@ -523,9 +539,10 @@ namespace DesktopMascot
                     else if (boolSetErr == false)
                     {
                         dvListForm = new GridViewForm(strName, sizeW, sizeH, strPath + strFileName, strSheet);
-                        // The list is shown modally, and dvListForm holds only the most recently
-                        // opened instance.
+                        // The list is shown modally and disposed once it closes, and dvListForm
+                        // holds only the most recently opened instance.
                         dvListForm.ShowDialog();
+                        dvListForm.Dispose();
                     }
                 }
             }
@@ -538,6 +555,7 @@ namespace DesktopMascot
             // Passing this makes the mascot the owner; the menu handler waits here until the pen
             // tool closes.
             objScreenAppDraw.ShowDialog(this);
+            objScreenAppDraw.Dispose();
         }
 
         //システムツールメニュー
@@ -569,7 +587,17 @@ namespace DesktopMascot
                         cmdStartInfo.Arguments = strArguments;
                     }
 
-                    System.Diagnostics.Process.Start(cmdStartInfo);
+                    // A program that is missing or cannot be started shows an error instead of
+                    // ending the mascot.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(cmdStartInfo)?.Dispose();
+                    }
+                    catch (System.ComponentModel.Win32Exception ex)
+                    {
+                        MessageBox.Show("起動できませんでした。\n" + strTarget + "\n" + ex.Message,
+                            "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                     return;
                 }
@@ -664,7 +692,10 @@ namespace DesktopMascot
             if (File.Exists(_strPath)) {
 
                 //取得したアイコンを Bitmap 型に変換
-                imgTemp = System.Drawing.Icon.ExtractAssociatedIcon(_strPath)?.ToBitmap();
+                using (System.Drawing.Icon? icoTemp = System.Drawing.Icon.ExtractAssociatedIcon(_strPath))
+                {
+                    imgTemp = icoTemp?.ToBitmap();
+                }
 
             }
 

@@ -205,6 +205,8 @@ namespace DesktopMascot
                     {
                         g.DrawLines(Rpen, ps);
                     }
+                    Rpen.Dispose();
+                    NewPen.Dispose();
 
 
                 }

@@ -87,22 +87,29 @@ public class JobTests
     public void ApplicationRunStartsTheProgramWithItsArguments() => Run(() =>
     {
         var made = Path.Combine(TempFolder(), "made by app");
-        using var form = Start(("application_run_setting.ini", Sections($"TargetName=Touch\nTargetApplication=/usr/bin/touch\nTargetArguments=\"{made}\"")));
+        using var form = Start(("application_run_setting.ini", Sections($"TargetName=Touch\nTargetApplication=/usr/bin/touch\nTargetArguments=\"{made}\"",
+            "TargetName=Gone\nTargetApplication=/no/such/program")));
+        var dialogs = OnDialog();
 
         Item(form, "アプリ実行", "Touch").PerformClick();
+        Item(form, "アプリ実行", "Gone").PerformClick();
 
         Assert.True(WaitFor(made));
+        Assert.StartsWith("起動できませんでした。\n/no/such/program\n", Assert.Single(dialogs));
     });
 
     [Fact]
     public void SystemToolStartsTheCommandWithItsArguments() => Run(() =>
     {
         var made = Path.Combine(TempFolder(), "made-by-tool");
-        using var form = Start(("system_tool_setting.ini", Sections($"TargetName=Touch\nTargetCmd=touch\nTargetArguments={made}")));
+        using var form = Start(("system_tool_setting.ini", Sections($"TargetName=Touch\nTargetCmd=touch\nTargetArguments={made}", "TargetName=Gone\nTargetCmd=no-such-command")));
+        var dialogs = OnDialog();
 
         Item(form, "システムツール", "Touch").PerformClick();
+        Item(form, "システムツール", "Gone").PerformClick();
 
         Assert.True(WaitFor(made));
+        Assert.StartsWith("起動できませんでした。\nno-such-command\n", Assert.Single(dialogs));
     });
 
     [Fact]
@@ -120,17 +127,18 @@ public class JobTests
             book.SaveAs(Path.Combine(Folder, "DataList", "staff.xlsx"));
         }
         using var form = Start(("datalist_setting.ini", Sections("TargetName=Staff\nSizeW=400\nSizeH=300\nExcelName=staff.xlsx\nExcelSheetName=Staff")));
-        DataGridView? grid = null;
+        string[] headers = { };
         string[][] cells = { };
         OnDialog(dialog =>
         {
-            grid = Field<DataGridView>(dialog, "dtGridView");
+            var grid = Field<DataGridView>(dialog, "dtGridView");
+            headers = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
             cells = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray()).ToArray();
         });
 
         Item(form, "リスト", "Staff").PerformClick();
 
-        Assert.Equal(new[] { "Name", "Age" }, grid!.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+        Assert.Equal(new[] { "Name", "Age" }, headers);
         Assert.Equal(new[] { new[] { "Ann", "30" }, new[] { "Bob", "41" } }, cells);
     });
 
