@@ -153,7 +153,7 @@ namespace DesktopMascot
                 return;
             }
 
-            InitShotcutMenu();        //ショートカット情報
+            InitShortcutMenu();       //ショートカット情報
             InitWebAccessMenu();      //Webアクセス情報
             InitApplicationRunMenu(); //アプリ実行情報
             InitDataListMenu();       //データリスト情報
@@ -225,7 +225,7 @@ namespace DesktopMascot
         }
 
         //ショートカット情報メニュー初期化
-        public void InitShotcutMenu()
+        public void InitShortcutMenu()
         {
             ToolStripMenuItem tsmiRoot = new ToolStripMenuItem("ショートカット");
             ToolStripMenuItem tsmiChild = null;

@@ -55,7 +55,7 @@ namespace DesktopMascot
             DataTable  dtFileInfo       = new DataTable();
             DataRow    dtFileInfoRow    = null;
             int        intRowsNum       = 0;
-            int        intClomsNum      = 0;
+            int        intColsNum       = 0;
             IXLWorksheet iWorksheet     = null;
 
 
@@ -66,16 +66,16 @@ namespace DesktopMascot
                 // A sheet with no used cells returns null here, so that case ends in the error
                 // dialog.
                 intRowsNum  = iWorksheet.LastRowUsed().RowNumber();
-                intClomsNum = iWorksheet.LastColumnUsed().ColumnNumber();
+                intColsNum = iWorksheet.LastColumnUsed().ColumnNumber();
 
-                var WorkSheetInfo   = iWorksheet.Range(iWorksheet.Cell(1, 1), iWorksheet.Cell(intRowsNum, intClomsNum));
+                var WorkSheetInfo   = iWorksheet.Range(iWorksheet.Cell(1, 1), iWorksheet.Cell(intRowsNum, intColsNum));
 
                 //列挿入
-                for (int intClomsIndex = 1; intClomsIndex <= intClomsNum; intClomsIndex++)
+                for (int intColsIndex = 1; intColsIndex <= intColsNum; intColsIndex++)
                 {
                     // Row 1 gives the column names; duplicate header text makes Add throw and the
                     // whole load fails.
-                    dtFileInfo.Columns.Add(iWorksheet.Cell(1, intClomsIndex).Value.ToString());
+                    dtFileInfo.Columns.Add(iWorksheet.Cell(1, intColsIndex).Value.ToString());
                 }
 
                 //行挿入
@@ -84,10 +84,10 @@ namespace DesktopMascot
                     // Data starts at sheet row 2, so a header-only sheet gives columns but no
                     // rows.
                     dtFileInfoRow = dtFileInfo.NewRow();
-                    for (int intClomsIndex = 1; intClomsIndex <= intClomsNum; intClomsIndex++)
+                    for (int intColsIndex = 1; intColsIndex <= intColsNum; intColsIndex++)
                     {
                         // Sheet columns are 1-based and DataRow indexes 0-based.
-                        dtFileInfoRow[intClomsIndex - 1] = iWorksheet.Cell(intRowsIndex, intClomsIndex).Value;
+                        dtFileInfoRow[intColsIndex - 1] = iWorksheet.Cell(intRowsIndex, intColsIndex).Value;
                     }
                     dtFileInfo.Rows.Add(dtFileInfoRow);
                 }

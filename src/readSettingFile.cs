@@ -30,7 +30,7 @@ namespace DesktopMascot
         private const string COLUMN_TARGET_NAME = "TargetName";
         private const string COLUMN_TARGET_DIRECTORY = "TargetDirectory";
         private const string COLUMN_TARGET_URL = "TargetURL";
-        private const string COLUMN_TARGET_ARRLICATION = "TargetApplication";
+        private const string COLUMN_TARGET_APPLICATION = "TargetApplication";
         private const string COLUMN_EXCEL_NAME = "ExcelName";
         private const string COLUMN_EXCEL_SHEET_NAME = "ExcelSheetName";
         private const string COLUMN_TARGET_COMMAND = "TargetCmd";
@@ -176,7 +176,7 @@ namespace DesktopMascot
             strSectionName = SECTION_NAME + strSectionNum;
             // The name and the application are required. The arguments key is optional.
             strTargetName = ini.GetIniValue(INI_APPLICATION_RUN_FILENAME, strSectionName, COLUMN_TARGET_NAME);
-            strTargetApp = ini.GetIniValue(INI_APPLICATION_RUN_FILENAME, strSectionName, COLUMN_TARGET_ARRLICATION);
+            strTargetApp = ini.GetIniValue(INI_APPLICATION_RUN_FILENAME, strSectionName, COLUMN_TARGET_APPLICATION);
             strTargetArguments = ini.GetIniValue(INI_APPLICATION_RUN_FILENAME, strSectionName, COLUMN_TARGET_ARGUMENTS);
 
             // The arguments are not part of the check. An absent key is stored as an empty string.
@@ -187,7 +187,7 @@ namespace DesktopMascot
             else
             {
                 stAppRun.setTargetName(strTargetName);
-                stAppRun.setTargetAppication(strTargetApp);
+                stAppRun.setTargetApplication(strTargetApp);
                 stAppRun.setTargetArguments(strTargetArguments);
             }
             return stAppRun;

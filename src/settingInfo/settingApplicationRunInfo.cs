@@ -43,7 +43,7 @@ namespace DesktopMascot.settingInfo
             strTargetName = _strTargetName;
         }
 
-        public void setTargetAppication(String _strTargetApplication)
+        public void setTargetApplication(String _strTargetApplication)
         {
             strTargetApplication = _strTargetApplication;
         }
