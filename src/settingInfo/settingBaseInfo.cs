@@ -58,11 +58,11 @@ namespace DesktopMascot.settingInfo
         /// Text that is empty, non-numeric or outside the int range gives 0. For example, "120"
         /// gives 120 and "abc" gives 0.
         /// </summary>
-        public void setSizeW(String _intSizeW)
+        public void setSizeW(String _strSizeW)
         {
             try 
             {
-                intSizeW = int.Parse(_intSizeW);
+                intSizeW = int.Parse(_strSizeW);
             }
             catch(Exception ee)
             {
@@ -73,11 +73,11 @@ namespace DesktopMascot.settingInfo
         {
             intSizeH = _intSizeH;
         }
-        public void setSizeH(String _intSizeH)
+        public void setSizeH(String _strSizeH)
         {
             try
             {
-                intSizeH = int.Parse(_intSizeH);
+                intSizeH = int.Parse(_strSizeH);
             }
             catch (Exception ee)
             {

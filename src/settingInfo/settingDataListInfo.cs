@@ -78,11 +78,11 @@ namespace DesktopMascot.settingInfo
         /// Empty or non-numeric text gives 0. readDataListInfo passes "" when SizeW is absent, so a
         /// missing size becomes 0.
         /// </summary>
-        public void setSizeW(String _intSizeW)
+        public void setSizeW(String _strSizeW)
         {
             try
             {
-                intSizeW = int.Parse(_intSizeW);
+                intSizeW = int.Parse(_strSizeW);
             }
             catch (Exception ee)
             {
@@ -93,11 +93,11 @@ namespace DesktopMascot.settingInfo
         {
             intSizeH = _intSizeH;
         }
-        public void setSizeH(String _intSizeH)
+        public void setSizeH(String _strSizeH)
         {
             try
             {
-                intSizeH = int.Parse(_intSizeH);
+                intSizeH = int.Parse(_strSizeH);
             }
             catch (Exception ee)
             {
