@@ -100,12 +100,12 @@ namespace DesktopMascot
             this.Controls.Add(this.lblColor);
             this.Controls.Add(this.lblColorText);
             this.Controls.Add(this.btnSelectColor);
-            this.Name = "Form1";
+            this.Name = "ScreenAppDraw";
             this.Text = "ペンツール";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyUp);
+            this.Load += new System.EventHandler(this.ScreenAppDraw_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ScreenAppDraw_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ScreenAppDraw_KeyUp);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -22,7 +22,7 @@ namespace DesktopMascot
         public static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
-        /// Set in Form1_Load, and changed only when the colour dialog returns OK.
+        /// Set in ScreenAppDraw_Load, and changed only when the colour dialog returns OK.
         /// </summary>
         Color clrDrawPen;
         /// <summary>
@@ -49,7 +49,7 @@ namespace DesktopMascot
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void ScreenAppDraw_Load(object sender, EventArgs e)
         {
             clrDrawPen = Color.Red;
             lblColor.BackColor = clrDrawPen;
@@ -137,7 +137,7 @@ namespace DesktopMascot
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        private void ScreenAppDraw_KeyDown(object sender, KeyEventArgs e)
         {
             // 「Ctrl」が入力されたらフラグを立てる
             if ((ModifierKeys & Keys.Control) == Keys.Control)
@@ -158,7 +158,7 @@ namespace DesktopMascot
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_KeyUp(object sender, KeyEventArgs e)
+        private void ScreenAppDraw_KeyUp(object sender, KeyEventArgs e)
         {
             // Any key release ends the stroke and drops its points. The next Ctrl press starts a
             // separate line.
