@@ -190,23 +190,21 @@ namespace DesktopMascot
                 IntPtr hdc = GetDC(IntPtr.Zero);
                 using (Graphics g = Graphics.FromHdc(hdc))
                 {
-                    Pen Rpen = null;
+                    Pen pen = null;
                     // The box can be empty after backspace. It is refilled here so int.Parse has
                     // text to read.
                     if (txtThickness.Text.Length == 0)
                     {
                         txtThickness.Text = INIT_PEN_THICKNESS;
                     }
-                    Rpen = new Pen(clrDrawPen, int.Parse(txtThickness.Text));
-                    Pen NewPen = new Pen(clrDrawPen, int.Parse(txtThickness.Text));
+                    pen = new Pen(clrDrawPen, int.Parse(txtThickness.Text));
                     // DrawLines needs at least two points. The first tick after the seed point has
                     // only one, so nothing is drawn.
                     if (ps.Length != 1)
                     {
-                        g.DrawLines(Rpen, ps);
+                        g.DrawLines(pen, ps);
                     }
-                    Rpen.Dispose();
-                    NewPen.Dispose();
+                    pen.Dispose();
 
 
                 }
