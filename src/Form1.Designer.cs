@@ -31,7 +31,7 @@ namespace DesktopMascot
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             pcbMascot = new PictureBox();
-            Icon = new NotifyIcon(components);
+            notifyIcon = new NotifyIcon(components);
             cntMenuStrip = new ContextMenuStrip(components);
             アプリについてToolStripMenuItem = new ToolStripMenuItem();
             終了ToolStripMenuItem = new ToolStripMenuItem();
@@ -53,12 +53,12 @@ namespace DesktopMascot
             pcbMascot.MouseMove += pcbMascot_MouseMove;
             pcbMascot.MouseUp += pcbMascot_MouseUp;
             // 
-            // Icon
+            // notifyIcon
             // 
-            Icon.ContextMenuStrip = cntMenuStrip;
-            Icon.Icon = (System.Drawing.Icon)resources.GetObject("Icon.Icon");
-            Icon.Text = "Icon";
-            Icon.Visible = true;
+            notifyIcon.ContextMenuStrip = cntMenuStrip;
+            notifyIcon.Icon = (System.Drawing.Icon)resources.GetObject("notifyIcon.Icon");
+            notifyIcon.Text = "Icon";
+            notifyIcon.Visible = true;
             // 
             // cntMenuStrip
             // 
@@ -107,7 +107,7 @@ namespace DesktopMascot
         #endregion
 
         private PictureBox pcbMascot;
-        private NotifyIcon Icon;
+        private NotifyIcon notifyIcon;
         private ContextMenuStrip cntMenuStrip;
         private ToolStripMenuItem 終了ToolStripMenuItem;
         private ContextMenuStrip cmsMainMenu;

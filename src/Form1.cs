@@ -210,7 +210,7 @@ namespace DesktopMascot
             {
                 // The tray icon is hidden before exiting so it does not linger in the notification
                 // area.
-                Icon.Visible = false;
+                notifyIcon.Visible = false;
                 Application.Exit();
                 return false;
             }
@@ -220,7 +220,7 @@ namespace DesktopMascot
             this.Size             = new Size(sizeW, sizeH);
             pcbMascot.Size        = new Size(sizeW, sizeH);
             pcbMascot.Image       = stgBaseInfo.getMascotImage();
-            Icon.Icon             = stgBaseInfo.getMascotIcon();
+            notifyIcon.Icon       = stgBaseInfo.getMascotIcon();
             return true;
         }
 
@@ -676,7 +676,7 @@ namespace DesktopMascot
         private void 終了ToolStripMenuItem_Click(object? sender, EventArgs e)
         {
             //タスクトレイアイコンを消す
-            Icon.Visible = false;
+            notifyIcon.Visible = false;
 
             //アプリ終了
             Application.Exit();

@@ -24,7 +24,7 @@ public class JobTests
         Assert.Equal(new Size(150, 200), form.Size);
         Assert.Equal(new Size(150, 200), picture.Size);
         Assert.Equal(Pink.ToArgb(), ((Bitmap)picture.Image).GetPixel(5, 5).ToArgb());
-        Assert.NotNull(Field<NotifyIcon>(form, "Icon").Icon);
+        Assert.NotNull(Field<NotifyIcon>(form, "notifyIcon").Icon);
         var menu = Field<ContextMenuStrip>(form, "cmsMainMenu");
         Assert.Equal(new[] { "ショートカット", "Webアクセス", "アプリ実行", "リスト", "システムツール", "ペンツール", "終了" },
             menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
@@ -43,7 +43,7 @@ public class JobTests
         var dialogs = OnDialog();
         Write("base_setting.ini", Sections(Base.Replace("SizeW=150", "SizeW=0")));
         using var form = new Form1();
-        var icon = Field<NotifyIcon>(form, "Icon");
+        var icon = Field<NotifyIcon>(form, "notifyIcon");
         form.Show();
         Pump();
 
@@ -177,7 +177,7 @@ public class JobTests
         foreach (var exit in new Func<Form1, ToolStripItem>[] { f => Item(f, "終了"), f => Field<ToolStripItem>(f, "終了ToolStripMenuItem") })
         {
             using var form = Start();
-            var icon = Field<NotifyIcon>(form, "Icon");
+            var icon = Field<NotifyIcon>(form, "notifyIcon");
 
             exit(form).PerformClick();
             Pump();
