@@ -53,11 +53,6 @@ namespace DesktopMascot
             readSettingFile objReadSettingFile = new readSettingFile();
 
             stgBaseInfo = new settingBaseInfo();
-            settingShortcutInfo stgShortcutInfo = new settingShortcutInfo();
-            settingWebAccessInfo stgWebAccessInfo = new settingWebAccessInfo();
-            settingApplicationRunInfo stgApplicationRunInfo = new settingApplicationRunInfo();
-            settingDataListInfo stgDataListInfo = new settingDataListInfo();
-            settingSystemToolInfo stgSystemToolInfo = new settingSystemToolInfo();
 
             lstShortcutInfo = new List<settingShortcutInfo>();
             lstWebAccessInfo = new List<settingWebAccessInfo>();
@@ -82,8 +77,7 @@ namespace DesktopMascot
                     break;
                 }
 
-                stgShortcutInfo = objReadSettingFile.readShortcutInfo(i);
-                lstShortcutInfo.Add(stgShortcutInfo);
+                lstShortcutInfo.Add(objReadSettingFile.readShortcutInfo(i));
             }
 
             objReadSettingFile = null;
@@ -97,8 +91,7 @@ namespace DesktopMascot
                     break;
                 }
 
-                stgWebAccessInfo = objReadSettingFile.readWebAccessInfo(i);
-                lstWebAccessInfo.Add(stgWebAccessInfo);
+                lstWebAccessInfo.Add(objReadSettingFile.readWebAccessInfo(i));
             }
 
             objReadSettingFile = null;
@@ -112,8 +105,7 @@ namespace DesktopMascot
                     break;
                 }
 
-                stgApplicationRunInfo = objReadSettingFile.readApplicationRunInfo(i);
-                lstApplicationRunInfo.Add(stgApplicationRunInfo);
+                lstApplicationRunInfo.Add(objReadSettingFile.readApplicationRunInfo(i));
             }
 
             objReadSettingFile = null;
@@ -127,8 +119,7 @@ namespace DesktopMascot
                     break;
                 }
 
-                stgDataListInfo = objReadSettingFile.readDataListInfo(i);
-                lstDataListInfo.Add(stgDataListInfo);
+                lstDataListInfo.Add(objReadSettingFile.readDataListInfo(i));
             }
 
             objReadSettingFile = null;
@@ -142,8 +133,7 @@ namespace DesktopMascot
                     break;
                 }
 
-                stgSystemToolInfo = objReadSettingFile.readSystemToolInfo(i);
-                lstSystemToolInfo.Add(stgSystemToolInfo);
+                lstSystemToolInfo.Add(objReadSettingFile.readSystemToolInfo(i));
             }
 
             //初期化処理
@@ -355,9 +345,7 @@ namespace DesktopMascot
         //終了メニュー初期化
         public void InitCloseMenu()
         {
-            string strCloseName = "終了";
-
-            ToolStripMenuItem tsmiRoot = new ToolStripMenuItem(strCloseName);
+            ToolStripMenuItem tsmiRoot = new ToolStripMenuItem("終了");
 
             cmsMainMenu.Items.Add(tsmiRoot);
 

@@ -68,8 +68,6 @@ namespace DesktopMascot
                 intRowsNum  = iWorksheet.LastRowUsed().RowNumber();
                 intColsNum = iWorksheet.LastColumnUsed().ColumnNumber();
 
-                var WorkSheetInfo   = iWorksheet.Range(iWorksheet.Cell(1, 1), iWorksheet.Cell(intRowsNum, intColsNum));
-
                 //列挿入
                 for (int intColsIndex = 1; intColsIndex <= intColsNum; intColsIndex++)
                 {
